@@ -251,7 +251,7 @@ namespace ZennoTix
 		}
 		void bannerToolStripButton_Click(object sender, EventArgs e)
 		{
-			Process.Start("http://" + server_url);
+			V.openWeb("http://" + server_url);
 		}
 
 		void newEventToolStripMenuItem_Click(object sender, EventArgs e)
@@ -260,6 +260,7 @@ namespace ZennoTix
 		}
 		void renameEventToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			if(event_uniq_id == null || event_uniq_id.Equals("")) { return; }
 			popEvent(true);
 		}
 		void deleteEventToolStripMenuItem_Click(object sender, EventArgs e)
@@ -276,11 +277,11 @@ namespace ZennoTix
 		}
 		void helpToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Process.Start("http://" + server_url + server_link1);
+			V.openWeb("http://" + server_url + server_link1);
 		}
 		void isoToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Process.Start("http://" + server_url + server_link2);
+			V.openWeb("http://" + server_url + server_link2);
 		}
 		void noticeToolStripMenuItem_Click(object sender, EventArgs e)
 		{
@@ -294,7 +295,7 @@ namespace ZennoTix
 		}
 		void webToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			Process.Start("http://" + server_url);
+			V.openWeb("http://" + server_url);
 		}
 		
 		public void initForm()
@@ -370,7 +371,7 @@ namespace ZennoTix
 		void formToggle()
 		{
 			// Only null disables these items; an empty id, as set after a delete, keeps them
-			// enabled, and the toolbar handlers check for empty themselves.
+			// enabled, and the toolbar handlers and the rename menu item check for empty themselves.
 			if(event_uniq_id == null)
 			{
 				this.renameEventToolStripButton.Enabled = false;
@@ -475,9 +476,10 @@ namespace ZennoTix
 				this.printEventToolStripMenuItem.Enabled = false;
 				this.pdfEventToolStripMenuItem.Enabled = false;
 			}
-			// Tab index 0–3 maps to node suffix _1 to _4; Find(...)[0] throws if the stage node
-			// was not created, which happens when that stage's check is "0".
+			// Tab index 0–3 maps to node suffix _1 to _4; a stage whose check is "0" has no node,
+			// and the selection then stays where it is.
 			TreeNode[] tree_node 	= myTreeView.Nodes.Find(event_uniq_id + "_" + num.ToString(), true);
+			if(tree_node.Length == 0) { return; }
 			TreeNode tmp_node	 	= tree_node[0];
 			this.myTreeView.SelectedNode = tmp_node;
 		}
@@ -648,6 +650,23 @@ namespace ZennoTix
 			db.setAdataUpdate(event_uniq_id.ToString(), category.ToString(), iso.ToString(), number_id.ToString(), loc.ToString(), pos.ToString());
 		}
 		
+		/// <summary>
+		/// Called from the result pages through ObjectForScripting: the stored answers of one project
+		/// and stage, a line each, as "iso\tnumber_id\tloc\tpos".
+		/// </summary>
+		public string getWebData(object event_uniq_id, object category)
+		{
+			DbClass db = new DbClass();
+			DataView view = db.getAdataList(event_uniq_id.ToString(), category.ToString());
+			StringBuilder data = new StringBuilder();
+			for(int i=0; i<view.Count; i++)
+			{
+				data.Append(view[i]["iso"] + "\t" + view[i]["number_id"] + "\t" + view[i]["loc"] + "\t" + view[i]["pos"] + "\n");
+			}
+			view.Dispose();
+			return data.ToString();
+		}
+		
 		#region export
 		void saveToPdf()
 		{
@@ -656,8 +675,7 @@ namespace ZennoTix
 			saveFileDialog1.Filter = "PDF 문서|*.pdf";
 			saveFileDialog1.FilterIndex = 0;
 			saveFileDialog1.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
-			// "hh" is a 12-hour clock, so 09:00 and 21:00 give the same name part.
-			saveFileDialog1.FileName = "milelin-simulation-report-" + DateTime.Now.ToString("yyyy-MM-dd-hh-mm-ss") + ".pdf";
+			saveFileDialog1.FileName = "milelin-simulation-report-" + DateTime.Now.ToString("yyyy-MM-dd-HH-mm-ss") + ".pdf";
 			
 			if(saveFileDialog1.ShowDialog() == DialogResult.OK)
 			{
