@@ -79,7 +79,7 @@ namespace ZennoTix.Lib
 		/// Stores a new project under a 14-character id: the second it was made (yyMMddHHmmss) and a
 		/// two-digit count that keeps projects of the same second apart.
 		/// </summary>
-		public string setEventNew(string subject, bool check1, bool check2, bool check3)
+		public void setEventNew(string subject, bool check1, bool check2, bool check3)
 		{
 			DateTime now = DateTime.Now;
 			string uniq_id;
@@ -91,7 +91,6 @@ namespace ZennoTix.Lib
 			}
 			while(getEventRow(uniq_id) != null);
 			execute("INSERT INTO event VALUES (@p0, @p1, @p2, @p3, @p4, @p5)", uniq_id, now.ToString("yyyy-MM-dd HH:mm:ss.fff"), subject, flag(check1), flag(check2), flag(check3));
-			return uniq_id;
 		}
 
 		public void setEventRename(string uniq_id, string subject, bool check1, bool check2, bool check3)
