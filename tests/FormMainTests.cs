@@ -210,7 +210,7 @@ public class FormMainTests : IClassFixture<FormMainTests.HostFolders>, IDisposab
 	}
 
 	[Fact]
-	public void browse_nodesTabsAndLabelsStayInStep()
+	public void browse_nodesAndTabsStayInStep()
 	{
 		start();
 		string id = newProject("진단", true, true, true);
