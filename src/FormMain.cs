@@ -152,8 +152,8 @@ namespace ZennoTix
 		
 		void TabControl_Selecting(object sender, TabControlCancelEventArgs e)
 		{
-			// chk1 to chk3 start out null and are only filled in by treeClick, so they must be set
-			// before any tab change reaches this handler.
+			// chk1 to chk3 start out null and are only filled in by treeClick and a rename, so they
+			// must be set before any tab change reaches this handler.
 			if(tabControl.SelectedIndex == 0 && chk1.Equals("0"))
 			{
 				e.Cancel = true;
@@ -248,6 +248,7 @@ namespace ZennoTix
 		{
 			FormConfig fm = new FormConfig();
 			fm.ShowDialog();
+			fm.Dispose();
 		}
 		void bannerToolStripButton_Click(object sender, EventArgs e)
 		{
@@ -269,10 +270,12 @@ namespace ZennoTix
 		}
 		void printEventToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			if(event_uniq_id == null || event_uniq_id.Equals("")) { return; }
 			webBrowser4.ShowPrintPreviewDialog();
 		}
 		void pdfEventToolStripMenuItem_Click(object sender, EventArgs e)
 		{
+			if(event_uniq_id == null || event_uniq_id.Equals("")) { return; }
 			saveToPdf();
 		}
 		void helpToolStripMenuItem_Click(object sender, EventArgs e)
@@ -287,11 +290,13 @@ namespace ZennoTix
 		{
 			FormNotice fm = new FormNotice();
 			fm.ShowDialog();
+			fm.Dispose();
 		}
 		void configToolStripMenuItem1_Click(object sender, EventArgs e)
 		{
 			FormConfig fm = new FormConfig();
 			fm.ShowDialog();
+			fm.Dispose();
 		}
 		void webToolStripMenuItem_Click(object sender, EventArgs e)
 		{
@@ -411,14 +416,21 @@ namespace ZennoTix
 			}
 			fm.setModify(mod, target, chk1, chk2, chk3);
 			fm.ShowDialog();
+			fm.Dispose();
 		}
 
 		public void eventUpdate(bool mod, string subject, bool check1, bool check2, bool check3)
 		{
 			DbClass db = new DbClass();
 			// A rename applies to the current event_uniq_id, so a project must be selected before
-			// a rename is saved.
-			if(mod) { db.setEventRename(event_uniq_id, subject, check1, check2, check3); }
+			// a rename is saved; its stages then hold for the tabs and the report at once.
+			if(mod)
+			{
+				db.setEventRename(event_uniq_id, subject, check1, check2, check3);
+				chk1 = check1 ? "1" : "0";
+				chk2 = check2 ? "1" : "0";
+				chk3 = check3 ? "1" : "0";
+			}
 			else 	{ db.setEventNew(subject, check1, check2, check3); }
 			treeRefresh();
 		}

@@ -189,6 +189,9 @@ public class FormMainTests : IClassFixture<FormMainTests.HostFolders>, IDisposab
 		Assert.Equal("새 이름", node(id).Text);
 		Assert.NotNull(node(id + "_2"));
 		Assert.Equal("1", new DbClass().getEventRow(id)["check2"].ToString());
+		// The stage turned on is reachable by its tab at once.
+		tabs.SelectTab(1);
+		Assert.Equal(1, tabs.SelectedIndex);
 	}
 
 	[Fact]
@@ -337,16 +340,19 @@ public class FormMainTests : IClassFixture<FormMainTests.HostFolders>, IDisposab
 	}
 
 	[Fact]
-	public void renameMenuAfterDelete_doesNothing()
+	public void menusAfterDelete_doNothing()
 	{
 		start();
 		string id = newProject("지울 진단", true, true, true);
-		clickNode(id);
+		clickNode(id + "_4");
 		answer("MessageBoxForm", DialogResult.Yes);
 		click("deleteEventToolStripMenuItem");
 		bool opened = false;
 		onDialog("FormEvent", delegate(Form dialog) { opened = true; dialog.Close(); });
 		click("renameEventToolStripMenuItem");
+		onDialog("DialogForm", delegate(Form dialog) { opened = true; dialog.Close(); });
+		click("pdfEventToolStripMenuItem");
+		click("printEventToolStripMenuItem");
 		Assert.False(opened);
 	}
 }
