@@ -427,9 +427,9 @@ namespace ZennoTix
 			if(mod)
 			{
 				db.setEventRename(event_uniq_id, subject, check1, check2, check3);
-				chk1 = check1 ? "1" : "0";
-				chk2 = check2 ? "1" : "0";
-				chk3 = check3 ? "1" : "0";
+				chk1 = DbClass.flag(check1);
+				chk2 = DbClass.flag(check2);
+				chk3 = DbClass.flag(check3);
 			}
 			else 	{ db.setEventNew(subject, check1, check2, check3); }
 			treeRefresh();

@@ -56,7 +56,7 @@ namespace ZennoTix.Lib
 			return table;
 		}
 
-		static string flag(bool check)
+		public static string flag(bool check)
 		{
 			return check ? "1" : "0";
 		}
