@@ -2,14 +2,11 @@ using System;
 using System.Data;
 using System.Text;
 using System.Drawing;
-using System.Security.Cryptography;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using System.Security.Policy;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
 using ZennoTix.Lib;
-using System.Runtime.CompilerServices;
 
 namespace ZennoTix
 {
