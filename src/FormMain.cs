@@ -497,8 +497,6 @@ namespace ZennoTix
 		{
 			this.myTreeView.SelectedNode = myTreeView.GetNodeAt(e.X, e.Y);
 			TreeNode tSelectedNode = myTreeView.SelectedNode;
-			TreeNode tRootNode;
-			for (tRootNode = tSelectedNode; tRootNode.Parent != null; tRootNode = tRootNode.Parent) ;
 			
 			// A click on the root (level 0) leaves event_uniq_id at its previous value.
 			if(tSelectedNode.Level == 1)
@@ -575,7 +573,6 @@ namespace ZennoTix
 				for(int i=0; i<view.Count; i++) 
 				{ 
 					uniq_id	= view[i]["uniq_id"].ToString();
-					view[i]["request"].ToString();
 					subject = view[i]["subject"].ToString();
 					check1	= view[i]["check1"].ToString();
 					check2	= view[i]["check2"].ToString();
@@ -713,7 +710,6 @@ namespace ZennoTix
 		void HtmlToPdf(string pdfOutputLocation, string url)
 		{
 			string exeName = V.appPath + "\\extra\\wkhtmltopdf.exe";
-			string workingDir = V.appPath + "\\extra";
 			
 			try
 			{
