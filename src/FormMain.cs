@@ -628,10 +628,9 @@ namespace ZennoTix
 					this.webBrowser3.Navigate(V.fixedUri(url));
 					break;
 				case 41 :
-					Encoding utf8 = Encoding.UTF8;
 					// Fields are split on "@", so an "@" inside the shop name or address would
 					// shift every field after it.
-					byte[] b1 = utf8.GetBytes(chk1 + "@" + chk2 + "@" + chk3 + "@" + inhouse + "@" + address);
+					byte[] b1 = Encoding.UTF8.GetBytes(chk1 + "@" + chk2 + "@" + chk3 + "@" + inhouse + "@" + address);
 					string data_str = Convert.ToBase64String(b1);
 					// The digit after the id is "1" here and "2" in the PDF export, so the page
 					// can tell the two callers apart; the Base64 tail carries
@@ -692,12 +691,10 @@ namespace ZennoTix
 		
 		void HtmlToPdfSetinfo(string path)
 		{
-			Encoding utf8 = Encoding.UTF8;
-			byte[] b1 = utf8.GetBytes(chk1 + "@" + chk2 + "@" + chk3 + "@" + inhouse + "@" + address);
+			byte[] b1 = Encoding.UTF8.GetBytes(chk1 + "@" + chk2 + "@" + chk3 + "@" + inhouse + "@" + address);
 			string data_str = Convert.ToBase64String(b1);
 			
-			Uri uri = V.fixedUri(Application.StartupPath + "/asset/page41.html");
-			string url = uri.AbsoluteUri;
+			string url = V.fixedUri(Application.StartupPath + "/asset/page41.html").AbsoluteUri;
 
 			// The query goes after AbsoluteUri because the converter takes a URL string rather
 			// than a Uri; the payload matches the one built for the report tab.
